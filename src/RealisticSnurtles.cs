@@ -42,6 +42,7 @@ public class RealisticSnurtles : BaseUnityPlugin
                             UnityEngine.Debug.Log("Rest in peace Snurtle " + self.abstractCreature.ID + ", died to littering.");
                             // Dying sets dead, so later frames skip the scan.
                             self.Die();
+                            return;
                     }
                 }
             }
